@@ -48,7 +48,7 @@ namespace UnityEngine
         public readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
         public readonly List<StateMachineBehaviour> behaviours = new List<StateMachineBehaviour>();
         public float state_length;
-        float state_time;
+        double state_time;
 
         public void SetBool(string name, bool value) { parameters[name] = value; }
         public void SetInteger(string name, int value) { parameters[name] = value; }
@@ -76,7 +76,7 @@ namespace UnityEngine
             parameters.Clear();
         }
 
-        internal void Play(float seconds)
+        internal void Play(double seconds)
         {
             if (behaviours.Count == 0 || state_length <= 0)
                 return;
