@@ -42,7 +42,7 @@ public class Beidg_scripts : MonoBehaviour
     /// </summary>
     public void Defolt_beidg()
     {
-        for (int x = 1; x < Beidgs.Length; x++)
+        for (int x = 0; x < Beidgs.Length; x++)
         {
             Beidgs[x].SetActive(false);
         }

@@ -831,13 +831,14 @@ public class PanelText : MonoBehaviour
 
     /// <summary>
     /// Restarts play for the current level without replaying its story. Only the counters and bars
-    /// are reset, and sorting and the timer start again.
+    /// are reset, and sorting starts again, with the timer from level 3 on, the first with one.
     /// </summary>
     public void Replay()
     {
         Stats_defolt();
         Sorter.Start_sorter();
-        Sorter.Time_start();
+        if (GlobalSetChemistry.Level >= 3)
+            Sorter.Time_start();
     }
 
     /// <summary>
@@ -972,8 +973,9 @@ public class PanelText : MonoBehaviour
         Berloga_logo.SetActive(false);
         Panel_Baza.GetComponent<Image>().sprite = Panel_image[0];
         Story = true;
-        // Starts at line 55. Level 6's story then runs until step 62 ends it.
-        dial = 54;
+        // Level 5's story ends at step 53, so this level starts at line 54 and runs until step 62
+        // ends it.
+        dial = 53;
         Panel_Baza.SetActive(true);
         Next_dial();
     }
@@ -993,8 +995,8 @@ public class PanelText : MonoBehaviour
         Berloga_logo.SetActive(false);
         Panel_Baza.GetComponent<Image>().sprite = Panel_image[0];
         Story = true;
-        // Level 6's story ends at step 62, so this level begins at line 64 and runs until step 72.
-        dial = 63;
+        // Level 6's story ends at step 62, so this level begins at line 63 and runs until step 72.
+        dial = 62;
         Panel_Baza.SetActive(true);
         Next_dial();
     }

@@ -1850,6 +1850,10 @@ public class Sorter : MonoBehaviour
         {
             Gallogeni[random_element].SetActive(false);
         }
+        else if (random_kategory == 3)
+        {
+            Gasi[random_element].SetActive(false);
+        }
         
         Fail_bool = true;        
         Loss_menu.SetActive(true);

@@ -429,3 +429,82 @@ public class Chemistry_prop_tests
         Assert.True(game.Animator("Clock_GO").GetBool("clock"));
     }
 }
+
+/// <summary>
+/// Slips in the first commit that a player sees.
+/// </summary>
+public class Chemistry_slip_tests
+{
+    [Fact]
+    public void Levels_6_and_7_open_on_the_line_after_the_story_before_them()
+    {
+        using (var game = new Chemistry(saved_levels: 5))
+        {
+            game.Do("click Start", "click Level6");
+            Assert.Equal(54, PanelText.dial);
+            Assert.Equal("Speech[54]", game.Audio("Audio_Speech").clip.name);
+        }
+        using (var game = new Chemistry(saved_levels: 6))
+        {
+            game.Do("click Start", "click Level7");
+            Assert.Equal(63, PanelText.dial);
+        }
+    }
+
+    [Fact]
+    public void A_random_badge_0_is_hidden_again_when_its_character_comes_back()
+    {
+        using var game = new Chemistry(saved_levels: 3);
+        game.Open_level(4);
+        game.Walk_story();
+        int kategory = 0, element = 0;
+        Play.Seed_for(() =>
+        {
+            kategory = UnityEngine.Random.Range(0, 2);
+            element = UnityEngine.Random.Range(0, 4);
+            return kategory + element > 0 && UnityEngine.Random.Range(0, 5) == 4 && UnityEngine.Random.Range(0, 31) == 0;
+        });
+        game.Answer();
+        var character = game.Characters.Single();
+        var badge = Scene.Find("Beidg0", character);
+        Assert.True(badge.activeSelf);
+        game.Answer();
+        Play.Seed_for(() => UnityEngine.Random.Range(0, 2) == kategory && UnityEngine.Random.Range(0, 4) == element && UnityEngine.Random.Range(0, 5) != 4);
+        game.Answer();
+        Assert.Equal(character, game.Characters.Single());
+        Assert.False(badge.activeSelf);
+    }
+
+    [Fact]
+    public void A_gas_character_leaves_the_board_when_time_runs_out()
+    {
+        using var game = new Chemistry(saved_levels: 12);
+        game.Open_level(13);
+        game.Walk_story();
+        while (Sorter.random_kategory != 3 || Sorter.Kolba_enable || Sorter.Balloon_enable)
+            game.Answer();
+        game.Do("wait 80");
+        Assert.NotNull(game.Seen("Loss_menu"));
+        Assert.Empty(game.Characters);
+        game.Do("click Replay");
+        Assert.Single(game.Characters);
+    }
+
+    [Fact]
+    public void Replay_after_losing_level_2_plays_on_without_a_timer()
+    {
+        using var game = new Chemistry(saved_levels: 1);
+        game.Open_level(2);
+        game.Walk_story();
+        for (int i = 0; i < 3; i++)
+            game.Do("click " + game.Wrong_target, "wait 0.6");
+        Assert.NotNull(game.Seen("Loss_menu"));
+        game.Do("click Replay");
+        Assert.Single(game.Characters);
+        game.Answer();
+        Assert.Equal("10", game.Text("Score_info"));
+        Assert.Single(game.Characters);
+        game.Do("wait 5");
+        Assert.Null(game.Seen("Loss_menu"));
+    }
+}
