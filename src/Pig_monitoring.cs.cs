@@ -83,8 +83,7 @@ public class Pig_monitoring : MonoBehaviour
             Pig_Global.Temp_Podsos += -5f;
         }
 
-        // Feed choices 0, 1 and 3 each cost money and push weaning forward; any other value, 2
-        // included, changes neither.
+        // Feed choices 0, 1 and 2 each cost money and push weaning forward.
         if (Pig_Global.Food_Podsos == 0)
         {
             Pig_Global.Wean_Podsos += 14.284f;
@@ -95,7 +94,7 @@ public class Pig_monitoring : MonoBehaviour
             Pig_Global.Wean_Podsos += 7.142f;
             Pig_Global.Finanse += -500f;
         }
-        else if (Pig_Global.Food_Podsos == 3)
+        else if (Pig_Global.Food_Podsos == 2)
         {
             Pig_Global.Wean_Podsos += 21.426f;
             Pig_Global.Finanse += -800f;
@@ -166,7 +165,7 @@ public class Pig_monitoring : MonoBehaviour
             Pig_Global.Bio += +0.1f;
         }
 
-        if (Pig_Global.Temp_Podsos >= 330f)
+        if (Pig_Global.Wean_Podsos >= 330f)
         {
             Pig_Global.Live += -1f;
             Pig_Global.Bio += -0.1f;

@@ -222,3 +222,34 @@ public class Farm_tests
         Assert.Equal(0.8f, game.Audio("Button1Sound").volume);
     }
 }
+
+/// <summary>
+/// Checks of the day cycle that read the wrong value in the first commit.
+/// </summary>
+public class Farm_day_slip_tests
+{
+    [Fact]
+    public void Premium_sow_feed_costs_800_a_day_and_moves_weaning_on()
+    {
+        using var game = new Farm();
+        game.Start_game();
+        game.Walk_tutorial();
+        game.Do("click Button_corm_pod_pre", "wait 10");
+        Assert.Equal(321.426f, Pig_Global.Wean_Podsos, 3);
+        Assert.Equal(4200, Pig_Global.Finanse);
+    }
+
+    [Fact]
+    public void Weaning_past_its_age_costs_a_head_each_day()
+    {
+        float Live_after_two_days(string feed)
+        {
+            using var game = new Farm();
+            game.Start_game();
+            game.Walk_tutorial();
+            game.Do("click " + feed, "wait 20");
+            return Pig_Global.Live;
+        }
+        Assert.Equal(Live_after_two_days("Button_corm_pod_bal") - 1, Live_after_two_days("Button_corm_pod_pre"), 2);
+    }
+}
