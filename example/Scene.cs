@@ -1,3 +1,5 @@
+// Stand-in for the Unity editor's scene setup, written for this project: helpers that make
+// objects and placeholder art for the scenes.
 using System;
 using System.Linq;
 using UnityEngine;

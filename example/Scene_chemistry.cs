@@ -1,3 +1,5 @@
+// Stand-in for a Unity scene file, written for this project: the objects, fields and buttons
+// that the editor would set up, with placeholder art, sounds and text.
 using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;

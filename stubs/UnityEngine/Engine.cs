@@ -9,7 +9,7 @@ namespace UnityEngine
 {
     public static class Engine
     {
-        public const double frame_time = 0.02;
+        internal const double frame_time = 0.02;
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static readonly List<Component> components = new List<Component>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
@@ -18,7 +18,7 @@ namespace UnityEngine
         /// <summary>
         /// Seconds of game time since the scene was loaded.
         /// </summary>
-        public static double time { get { return frame * frame_time; } }
+        internal static double time { get { return frame * frame_time; } }
 
         /// <summary>
         /// Set by Application.Quit; the host ends its run.

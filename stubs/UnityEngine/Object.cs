@@ -11,7 +11,6 @@ namespace UnityEngine
     public class Object
     {
         public virtual string name { get; set; }
-        public override string ToString() { return name; }
     }
 
     public class GameObject : Object

@@ -18,7 +18,6 @@ namespace UnityEngine
             this.z = z;
         }
 
-        public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
     }
 
     /// <summary>
