@@ -95,7 +95,7 @@ public class Host
         {
             handler(value);
         }
-        catch (FormatException)
+        catch (Exception e) when (e is FormatException || e is OverflowException)
         {
             return name + " does not take " + value + ".\n";
         }
