@@ -13,8 +13,7 @@ using UnityEngine.UI;
 public class Host
 {
     public readonly GameObject root;
-    readonly Dictionary<string, Action<string>> settings = new Dictionary<string, Action<string>>();
-    readonly Dictionary<string, GameObject> setting_objects = new Dictionary<string, GameObject>();
+    readonly Dictionary<string, (GameObject control, Action<string> handler)> settings = new Dictionary<string, (GameObject, Action<string>)>();
 
     Host(string game)
     {
@@ -42,8 +41,7 @@ public class Host
 
     public void Add_setting(GameObject control, Action<string> handler)
     {
-        settings[control.name] = handler;
-        setting_objects[control.name] = control;
+        settings[control.name] = (control, handler);
     }
 
     /// <summary>
@@ -87,13 +85,13 @@ public class Host
 
     string Set(string name, string value)
     {
-        if (!settings.TryGetValue(name, out var handler))
+        if (!settings.TryGetValue(name, out var setting))
             return "There is no setting named " + name + ".\n";
-        if (!setting_objects[name].activeInHierarchy)
+        if (!setting.control.activeInHierarchy)
             return name + " is hidden: nothing happens.\n";
         try
         {
-            handler(value);
+            setting.handler(value);
         }
         catch (Exception e) when (e is FormatException || e is OverflowException)
         {

@@ -52,6 +52,7 @@ namespace UnityEngine
             {
                 var rect = new RectTransform { localPosition = transform.localPosition, rotation = transform.rotation };
                 components.Remove(transform);
+                Engine.components.RemoveAt(Engine.components.LastIndexOf(transform));
                 transform = Attach(rect);
             }
             T component = Attach(new T());
