@@ -294,7 +294,7 @@ public class Beidg_scripts : MonoBehaviour
                 PanelText.Probel();
             }
             else
-       if (PanelText.Story == true && PanelText.dial == 40 || PanelText.dial == 41)
+       if (PanelText.Story == true && (PanelText.dial == 40 || PanelText.dial == 41))
             {
                 Beidgs[27].GetComponent<Animator>().SetBool("beidg", true);
                 Beidgs[8].SetActive(true);

@@ -70,6 +70,7 @@ public class Clock : MonoBehaviour
     void OnDisable()
     {
         Clock_GO.GetComponent<Animator>().SetBool("clock", false);
+        Audio2.GetComponent<AudioSource>().Stop();
         Sorter.Clock_enable = false;
     }
 }

@@ -111,6 +111,7 @@ public class Headphone : MonoBehaviour
     void OnDisable()
     {
         Phone_GO.GetComponent<Animator>().SetBool("phone", false);
+        Audio2.GetComponent<AudioSource>().Stop();
         Sorter.Phone_enable = false;
     }
 }

@@ -398,6 +398,7 @@ public class PanelText : MonoBehaviour
         }
         else if (dial == 71)
         {
+            propusk_text = false;
             transform.localPosition = new Vector3(0, -310, -10);
             Panel_Baza.GetComponent<Image>().sprite = Panel_image[0];
             Panel_Baza.GetComponent<Button>().enabled = true;
