@@ -179,7 +179,7 @@ public class Pig_monitoring : MonoBehaviour
             Pig_Global.Stress_Dorost += +1f;
         }
 
-        if (Pig_Global.Stress_Dorost < 230f)
+        if (Pig_Global.Stress_Dorost > 230f)
         {
             Pig_Global.Live += -1f;
             Pig_Global.Bio += -0.1f;

@@ -173,11 +173,11 @@ public class Farm_tests
         Assert.Equal(181.785f, Pig_Global.Rost_Otkorm, 3);
         Assert.Equal(new float[] { 41, 31, 31, 51 }, new[] { Pig_Global.Dirt_Repr, Pig_Global.Dirt_Podsos, Pig_Global.Dirt_Dorost, Pig_Global.Dirt_Otkorm });
         Assert.Equal(50, Pig_Global.Live_day);
-        Assert.Equal(4948, Pig_Global.Live);
+        Assert.Equal(4949, Pig_Global.Live);
         Assert.Equal(4500, Pig_Global.Finanse);
         Assert.Equal(9.9f, Pig_Global.Reputation, 3);
-        Assert.Equal(10.1f, Pig_Global.Bio, 3);
-        Assert.Equal(183, Pig_Global.Stress_Dorost);
+        Assert.Equal(10.2f, Pig_Global.Bio, 3);
+        Assert.Equal(182, Pig_Global.Stress_Dorost);
         game.Do("wait 10");
         Assert.Equal(2, Pig_Global.Day);
     }
@@ -224,7 +224,8 @@ public class Farm_tests
 }
 
 /// <summary>
-/// Checks of the day cycle that read the wrong value in the first commit.
+/// Checks of the day cycle that read the wrong value or the wrong side of a limit in the first
+/// commit.
 /// </summary>
 public class Farm_day_slip_tests
 {
@@ -251,5 +252,23 @@ public class Farm_day_slip_tests
             return Pig_Global.Live;
         }
         Assert.Equal(Live_after_two_days("Button_corm_pod_bal") - 1, Live_after_two_days("Button_corm_pod_pre"), 2);
+    }
+
+    [Fact]
+    public void Only_stress_above_230_costs_a_head_each_day()
+    {
+        float Heads_lost_on_day_1(int rotations)
+        {
+            using var game = new Farm();
+            game.Start_game();
+            game.Walk_tutorial();
+            for (int i = 0; i < rotations; i++)
+                game.Do("click Rost_Dorost_void");
+            float live = Pig_Global.Live;
+            game.Do("wait 10");
+            return live - live / 100 - Pig_Global.Live;
+        }
+        // The first rotation is in its window; each of the other six adds 10 stress, to 240.
+        Assert.Equal(Heads_lost_on_day_1(0) + 1, Heads_lost_on_day_1(7), 2);
     }
 }
