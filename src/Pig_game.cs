@@ -90,6 +90,9 @@ public class Pig_game : MonoBehaviour
         // so pressing one section's button flips the flag for any cleaning already running
         // elsewhere.
         Dird_en = !Dird_en;
+        // Turning cleaning on ends any earlier cleaning still in its wait, so only one runs.
+        if (Dird_en)
+            StopAllCoroutines();
         // A new coroutine starts on every press, even when the flag was just turned off. That one
         // exits at its first check.
         StartCoroutine(Dirt_Repr_down_IE());
@@ -120,6 +123,8 @@ public class Pig_game : MonoBehaviour
                 Dird_en = false;
             }
         }
+        // However the loop ends, cleaning is over, so the next press starts it again.
+        Dird_en = false;
         StopCoroutine(Dirt_Repr_down_IE());
 
     }
@@ -197,6 +202,8 @@ public class Pig_game : MonoBehaviour
     {
         Button2Sound.GetComponent<AudioSource>().Play();
         Dird_en = !Dird_en;
+        if (Dird_en)
+            StopAllCoroutines();
         StartCoroutine(Dirt_Podsos_down_IE());
     }
 
@@ -222,6 +229,7 @@ public class Pig_game : MonoBehaviour
                 Dird_en = false;
             }
         }
+        Dird_en = false;
         StopCoroutine(Dirt_Podsos_down_IE());
     }
     //Кормушки
@@ -285,6 +293,8 @@ public class Pig_game : MonoBehaviour
     {
         Button2Sound.GetComponent<AudioSource>().Play();
         Dird_en = !Dird_en;
+        if (Dird_en)
+            StopAllCoroutines();
         StartCoroutine(Dirt_Dorost_down_IE());
     }
 
@@ -310,6 +320,7 @@ public class Pig_game : MonoBehaviour
                 Dird_en = false;
             }
         }
+        Dird_en = false;
         StopCoroutine(Dirt_Dorost_down_IE());
     }
     //Кормушки
@@ -376,6 +387,8 @@ public class Pig_game : MonoBehaviour
     {
         Button2Sound.GetComponent<AudioSource>().Play();
         Dird_en = !Dird_en;
+        if (Dird_en)
+            StopAllCoroutines();
         StartCoroutine(Dirt_Otkorm_down_IE());
     }
 
@@ -401,6 +414,7 @@ public class Pig_game : MonoBehaviour
                 Dird_en = false;
             }
         }
+        Dird_en = false;
         StopCoroutine(Dirt_Otkorm_down_IE());
     }
     //Кормушки

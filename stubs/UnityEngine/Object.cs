@@ -185,6 +185,12 @@ namespace UnityEngine
                 coroutine.stopped = true;
         }
 
+        public void StopAllCoroutines()
+        {
+            foreach (var coroutine in Engine.coroutines.Where(c => c.owner == this))
+                coroutine.stopped = true;
+        }
+
         internal override void Awake_once()
         {
             if (awoken)
