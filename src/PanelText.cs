@@ -5,7 +5,7 @@ using UnityEngine.UI;
 public class PanelText : MonoBehaviour
 {
     public string[] Dialog;
-    public bool test, test2;
+    public bool typing, typing_finish;
     public static int dial;
     public GameObject Text_Panel;
     string textout;
@@ -103,8 +103,8 @@ public class PanelText : MonoBehaviour
     /// </summary>
     public void Probel()
     {
-        if (test == true)
-            test2 = true;
+        if (typing == true)
+            typing_finish = true;
         else
             Next_dial();
     }
@@ -117,7 +117,7 @@ public class PanelText : MonoBehaviour
     public void Next_dial()
     {
         // Clears the finish-now request so it cannot carry over from the previous line.
-        test2 = false;
+        typing_finish = false;
         dial++;
         // Each branch sets the panel state for the line that is about to appear. Moving, swapping
         // the sprite or unlocking a button here takes effect before that line is typed.
@@ -785,15 +785,15 @@ public class PanelText : MonoBehaviour
         {
 
         }
-        // A new typing coroutine starts on each step. Probel only advances once test is false,
+        // A new typing coroutine starts on each step. Probel only advances once typing is false,
         // which keeps two lines from being typed over each other by that route.
         StartCoroutine(TextCoroutine());
     }
 
     /// <summary>
     /// Shows Dialog[dial]. In object-click steps the full line appears at once. Otherwise it is
-    /// typed one character every 0.02 s, so a 100-character line takes about 2 s. test stays true
-    /// for the whole typing, which Probel reads.
+    /// typed one character every 0.02 s, so a 100-character line takes about 2 s. typing stays true
+    /// while the line is typed, and Probel reads it.
     /// </summary>
     IEnumerator TextCoroutine()
     {
@@ -808,13 +808,13 @@ public class PanelText : MonoBehaviour
         {
             Text_Panel.GetComponent<Text>().text = "";
             textout = Dialog[dial];
-            test = true;
+            typing = true;
             foreach (char letter in textout)
             {
                 Text_Panel.GetComponent<Text>().text += letter;
-                // test2 is checked after each appended character. Once it is set, the full line
-                // replaces the partial text and the loop ends without waiting again.
-                if (test2 != true)
+                // typing_finish is checked after each appended character. Once it is set, the full
+                // line replaces the partial text and the loop ends without waiting again.
+                if (typing_finish != true)
                     yield return new WaitForSeconds(0.02f);
                 else
                 {
@@ -825,7 +825,7 @@ public class PanelText : MonoBehaviour
             }
             
             // Typing is over, so the next press advances instead of finishing the line.
-            test = false;
+            typing = false;
         }
         StopCoroutine(TextCoroutine());
     }

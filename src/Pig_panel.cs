@@ -6,8 +6,8 @@ public class Pig_panel : MonoBehaviour
 {
     public string[] Dialog;
 
-    public bool test;
-    public bool test2;
+    public bool typing;
+    public bool typing_finish;
 
     public static int dial;
 
@@ -42,9 +42,9 @@ public class Pig_panel : MonoBehaviour
     /// </summary>
     public void Probel()
     {
-        if (test)
+        if (typing)
         {
-            test2 = true;
+            typing_finish = true;
         }
         else
         {
@@ -54,7 +54,7 @@ public class Pig_panel : MonoBehaviour
 
     public void Next_dial()
     {
-        test2 = false;
+        typing_finish = false;
         dial += 1;
 
         // Certain dialog steps switch the view to a farm area and back to the overview. At 43 the
@@ -150,15 +150,15 @@ public class Pig_panel : MonoBehaviour
         {
             Text_Panel.GetComponent<Text>().text = "";
             textout = Dialog[dial];
-            test = true;
+            typing = true;
 
             foreach (char letter in textout)
             {
                 Text_Panel.GetComponent<Text>().text += letter.ToString();
-                // test2 is set by Probel during typing. The full text is then written on every
-                // remaining letter, and because the coroutine never yields again it completes
+                // typing_finish is set by Probel during typing. The full text is then written on
+                // every remaining letter, and because the coroutine never yields again it completes
                 // within this frame.
-                if (!test2)
+                if (!typing_finish)
                 {
                     yield return new WaitForSeconds(0.02f);
                 }
@@ -170,7 +170,7 @@ public class Pig_panel : MonoBehaviour
                 }
             }
             // Clearing the flag lets the next Probel press advance the dialog.
-            test = false;
+            typing = false;
         }
 
         StopCoroutine(TextCoroutine());
