@@ -29,8 +29,8 @@ public class Fraza : MonoBehaviour
     {
         // The int overload of Random.Range excludes the upper bound, so this gives 0 to 4 and
         // Medved_audio needs at least five clips.
-        int sound_name = Random.Range(0, 5);
-        GetComponent<AudioSource>().clip = Medved_audio [sound_name];
+        int random_sound = Random.Range(0, 5);
+        GetComponent<AudioSource>().clip = Medved_audio [random_sound];
         GetComponent<AudioSource>().Play();
 
         // Gives 0 to 4, so Fraza_sprite needs at least five sprites.
@@ -136,9 +136,9 @@ public class Fraza : MonoBehaviour
         Citata_text.GetComponent<Text>().text = "";
         textout = Citata[random_citata];
 
-        foreach (char sdf in textout)
+        foreach (char letter in textout)
         {
-            Citata_text.GetComponent<Text>().text += sdf;
+            Citata_text.GetComponent<Text>().text += letter;
             // One character every 0.02 seconds, so a 50-character quote takes about one second to
             // appear.
             yield return new WaitForSeconds(0.02f);
