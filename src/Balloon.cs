@@ -20,7 +20,7 @@ public class Balloon : MonoBehaviour
     public GameObject Audio;
 
     public Sorter Sorter;
-    public GameObject Sotter_GO;
+    public GameObject Sorter_GO;
 
     /// <summary>
     /// The objects tagged "Panel" and "Sorter" must exist when this wakes, or the lookups below
@@ -31,8 +31,8 @@ public class Balloon : MonoBehaviour
         Panel = GameObject.FindGameObjectWithTag("Panel");
         PanelText = Panel.GetComponent<PanelText>();
 
-        Sotter_GO = GameObject.FindGameObjectWithTag("Sorter");
-        Sorter = Sotter_GO.GetComponent<Sorter>();
+        Sorter_GO = GameObject.FindGameObjectWithTag("Sorter");
+        Sorter = Sorter_GO.GetComponent<Sorter>();
     }
     public void OnEnable()
     {

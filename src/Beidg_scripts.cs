@@ -8,7 +8,7 @@ using UnityEngine.UI;
 public class Beidg_scripts : MonoBehaviour
 {
     public GameObject[] Beidgs;
-    public int random_deidg;
+    public int random_beidg;
     public bool Random;
     public int defolt_element;
     public PanelText PanelText;
@@ -263,8 +263,8 @@ public class Beidg_scripts : MonoBehaviour
 
         // The int overload of Random.Range leaves out the upper bound, so this picks from 0 to 30.
         // Beidgs needs at least 31 entries.
-        random_deidg = UnityEngine.Random.Range(0, 31);
-        if (random_deidg == defolt_element)
+        random_beidg = UnityEngine.Random.Range(0, 31);
+        if (random_beidg == defolt_element)
         {
             // If the pick matches the fixed badge, the method calls itself again until the pick is
             // different. Each call also hides all badges and works out defolt_element again.
@@ -272,8 +272,8 @@ public class Beidg_scripts : MonoBehaviour
         }
         else
         {
-            Beidgs[random_deidg].SetActive(true);
-            Beidgs[random_deidg].GetComponent<Button>().enabled = true;
+            Beidgs[random_beidg].SetActive(true);
+            Beidgs[random_beidg].GetComponent<Button>().enabled = true;
         }
     }
     /// <summary>
@@ -306,7 +306,7 @@ public class Beidg_scripts : MonoBehaviour
                 // The usual case: the fixed badge is shown next to the animated random one. Both
                 // flags are then cleared so the next OnEnable shows the fixed badge.
                 Beidgs[defolt_element].SetActive(true);
-                Beidgs[random_deidg].GetComponent<Animator>().SetBool("beidg", true);
+                Beidgs[random_beidg].GetComponent<Animator>().SetBool("beidg", true);
                 Sorter.Beidg_folls = false;
                 Sorter.Random_Baidg = false;
             }
@@ -318,7 +318,7 @@ public class Beidg_scripts : MonoBehaviour
     /// </summary>
     private void OnDisable()
     {
-        Beidgs[random_deidg].GetComponent<Animator>().SetBool("beidg", false);
+        Beidgs[random_beidg].GetComponent<Animator>().SetBool("beidg", false);
         Sorter.Beidg_folls = false;
         Sorter.Random_Baidg = false;
     }

@@ -32,7 +32,7 @@ public class Kolba : MonoBehaviour
 
 
     public Sorter Sorter;
-    public GameObject Sotter_GO;
+    public GameObject Sorter_GO;
 
     public PanelText PanelText;
     public GameObject Panel;
@@ -42,8 +42,8 @@ public class Kolba : MonoBehaviour
         Panel = GameObject.FindGameObjectWithTag("Panel");
         PanelText = Panel.GetComponent<PanelText>();
 
-        Sotter_GO = GameObject.FindGameObjectWithTag("Sorter");
-        Sorter = Sotter_GO.GetComponent<Sorter>();
+        Sorter_GO = GameObject.FindGameObjectWithTag("Sorter");
+        Sorter = Sorter_GO.GetComponent<Sorter>();
     }
     public void OnEnable()
     {

@@ -15,15 +15,15 @@ public class Mask : MonoBehaviour
     public GameObject Audio;
 
     public Sorter Sorter;
-    public GameObject Sotter_GO;
+    public GameObject Sorter_GO;
 
     public void Awake()
     {
         Panel = GameObject.FindGameObjectWithTag("Panel");
         PanelText = Panel.GetComponent<PanelText>();
 
-        Sotter_GO = GameObject.FindGameObjectWithTag("Sorter");
-        Sorter = Sotter_GO.GetComponent<Sorter>();
+        Sorter_GO = GameObject.FindGameObjectWithTag("Sorter");
+        Sorter = Sorter_GO.GetComponent<Sorter>();
     }
     public void OnEnable()
     {

@@ -85,13 +85,13 @@ public class Pig_game : MonoBehaviour
     //Уборка грязи
     public void Dirt_Repr_down() {
         Button2Sound.GetComponent<AudioSource>().Play();
-        // The same press both starts and stops cleaning. A second press sets Dird_en to false, and
-        // the running coroutine breaks at its next check. Dird_en is shared by all four sections,
+        // The same press both starts and stops cleaning. A second press sets Dirt_en to false, and
+        // the running coroutine breaks at its next check. Dirt_en is shared by all four sections,
         // so pressing one section's button flips the flag for any cleaning already running
         // elsewhere.
-        Dird_en = !Dird_en;
+        Dirt_en = !Dirt_en;
         // Turning cleaning on ends any earlier cleaning still in its wait, so only one runs.
-        if (Dird_en)
+        if (Dirt_en)
             StopAllCoroutines();
         // A new coroutine starts on every press, even when the flag was just turned off. That one
         // exits at its first check.
@@ -104,7 +104,7 @@ public class Pig_game : MonoBehaviour
         // flag drops.
         for (float i = Pig_Global.Dirt_Repr; i > 0; i--)
         {
-            if (Dird_en == false) {
+            if (Dirt_en == false) {
                 break;
             }
 
@@ -114,23 +114,23 @@ public class Pig_game : MonoBehaviour
             Pig_Global.Dirt_Repr = Pig_Global.Dirt_Repr - 1;
 
             if (Pig_Global.Dirt_Repr <= 0) {
-                Dird_en = false;
+                Dirt_en = false;
             }
 
             // Hiding the section's clean button, for example by switching sections, stops cleaning
             // after the current step.
             if (Button_dirt_REpr.activeSelf == false) {
-                Dird_en = false;
+                Dirt_en = false;
             }
         }
         // However the loop ends, cleaning is over, so the next press starts it again.
-        Dird_en = false;
+        Dirt_en = false;
         StopCoroutine(Dirt_Repr_down_IE());
 
     }
     //Кормушки
     public GameObject Button_dirt_REpr;
-    public bool Dird_en;
+    public bool Dirt_en;
 
     public GameObject Button_corm_eco;
     public GameObject Button_corm_bal;
@@ -201,8 +201,8 @@ public class Pig_game : MonoBehaviour
     public void Dirt_Podsos_down()
     {
         Button2Sound.GetComponent<AudioSource>().Play();
-        Dird_en = !Dird_en;
-        if (Dird_en)
+        Dirt_en = !Dirt_en;
+        if (Dirt_en)
             StopAllCoroutines();
         StartCoroutine(Dirt_Podsos_down_IE());
     }
@@ -211,7 +211,7 @@ public class Pig_game : MonoBehaviour
     {
         for (float i = Pig_Global.Dirt_Podsos; i > 0; i--)
         {
-            if (Dird_en == false)
+            if (Dirt_en == false)
             {
                 break;
             }
@@ -221,15 +221,15 @@ public class Pig_game : MonoBehaviour
 
             if (Pig_Global.Dirt_Podsos <= 0)
             {
-                Dird_en = false;
+                Dirt_en = false;
             }
 
             if (Button_dirt_Pod.activeSelf == false)
             {
-                Dird_en = false;
+                Dirt_en = false;
             }
         }
-        Dird_en = false;
+        Dirt_en = false;
         StopCoroutine(Dirt_Podsos_down_IE());
     }
     //Кормушки
@@ -292,8 +292,8 @@ public class Pig_game : MonoBehaviour
     public void Dirt_Dorost_down()
     {
         Button2Sound.GetComponent<AudioSource>().Play();
-        Dird_en = !Dird_en;
-        if (Dird_en)
+        Dirt_en = !Dirt_en;
+        if (Dirt_en)
             StopAllCoroutines();
         StartCoroutine(Dirt_Dorost_down_IE());
     }
@@ -302,7 +302,7 @@ public class Pig_game : MonoBehaviour
     {
         for (float i = Pig_Global.Dirt_Dorost; i > 0; i--)
         {
-            if (Dird_en == false)
+            if (Dirt_en == false)
             {
                 break;
             }
@@ -312,15 +312,15 @@ public class Pig_game : MonoBehaviour
 
             if (Pig_Global.Dirt_Dorost <= 0)
             {
-                Dird_en = false;
+                Dirt_en = false;
             }
 
             if (Button_dirt_Dor.activeSelf == false)
             {
-                Dird_en = false;
+                Dirt_en = false;
             }
         }
-        Dird_en = false;
+        Dirt_en = false;
         StopCoroutine(Dirt_Dorost_down_IE());
     }
     //Кормушки
@@ -386,8 +386,8 @@ public class Pig_game : MonoBehaviour
     public void Dirt_Otkorm_down()
     {
         Button2Sound.GetComponent<AudioSource>().Play();
-        Dird_en = !Dird_en;
-        if (Dird_en)
+        Dirt_en = !Dirt_en;
+        if (Dirt_en)
             StopAllCoroutines();
         StartCoroutine(Dirt_Otkorm_down_IE());
     }
@@ -396,7 +396,7 @@ public class Pig_game : MonoBehaviour
     {
         for (float i = Pig_Global.Dirt_Otkorm; i > 0; i--)
         {
-            if (Dird_en == false)
+            if (Dirt_en == false)
             {
                 break;
             }
@@ -406,15 +406,15 @@ public class Pig_game : MonoBehaviour
 
             if (Pig_Global.Dirt_Otkorm <= 0)
             {
-                Dird_en = false;
+                Dirt_en = false;
             }
 
             if (Button_dirt_Otk.activeSelf == false)
             {
-                Dird_en = false;
+                Dirt_en = false;
             }
         }
-        Dird_en = false;
+        Dirt_en = false;
         StopCoroutine(Dirt_Otkorm_down_IE());
     }
     //Кормушки

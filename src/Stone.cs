@@ -14,7 +14,7 @@ public class Stone : MonoBehaviour
     public GameObject Audio; 
 
     public Sorter Sorter;
-    public GameObject Sotter_GO;
+    public GameObject Sorter_GO;
 
     public PanelText PanelText;
     public GameObject Panel;
@@ -24,8 +24,8 @@ public class Stone : MonoBehaviour
         Panel = GameObject.FindGameObjectWithTag("Panel");
         PanelText = Panel.GetComponent<PanelText>();
 
-        Sotter_GO = GameObject.FindGameObjectWithTag("Sorter");
-        Sorter = Sotter_GO.GetComponent<Sorter>();
+        Sorter_GO = GameObject.FindGameObjectWithTag("Sorter");
+        Sorter = Sorter_GO.GetComponent<Sorter>();
     }
     public void OnEnable()
     {

@@ -250,7 +250,7 @@ public class Chemistry_prop_tests
         string own = "Beidg" + (Sorter.random_kategory * 5 + Sorter.random_element);
         Assert.Null(game.Seen(own));
         string score = game.Text("Score_info");
-        game.Do("click Beidg" + game.Seen("Badges").GetComponent<Beidg_scripts>().random_deidg);
+        game.Do("click Beidg" + game.Seen("Badges").GetComponent<Beidg_scripts>().random_beidg);
         Assert.NotNull(game.Seen(own));
         game.Do("click " + game.Right_target, "wait 0.6");
         Assert.NotEqual(score, game.Text("Score_info"));

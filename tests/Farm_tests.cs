@@ -153,7 +153,7 @@ public class Farm_tests
         Assert.Equal(24, Pig_Global.Dirt_Podsos);
         game.Do("click Button_dirt_Pod", "wait 6");
         Assert.Equal(0, Pig_Global.Dirt_Podsos);
-        Assert.False(game.Seen("Game").GetComponent<Pig_game>().Dird_en);
+        Assert.False(game.Seen("Game").GetComponent<Pig_game>().Dirt_en);
         Assert.Equal("0", game.Text("Dirt_Podsos_text"));
     }
 
