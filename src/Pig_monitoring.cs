@@ -87,7 +87,7 @@ public class Pig_monitoring : MonoBehaviour
         if (Pig_Global.Food_Podsos == 0)
         {
             Pig_Global.Wean_Podsos += 14.284f;
-            Pig_Global.Finanse += +(-200f);
+            Pig_Global.Finanse += -200f;
         }
         else if (Pig_Global.Food_Podsos == 1)
         {

@@ -61,8 +61,8 @@ public class Sorter : MonoBehaviour
     public GameObject Main_camera;
     public GameObject Main_music;
     public GameObject GameUI;
-    public static bool Intro_bool = new bool();
-    public static bool Halat_enable = new bool();
+    public static bool Intro_bool;
+    public static bool Halat_enable;
     public int Halat;
     public Sprite[] Medved_noHand_metall;
     public Sprite[] Medved_noHand_nemetall;
@@ -72,27 +72,27 @@ public class Sorter : MonoBehaviour
     public Sprite[] Medved_noHand_gallogen;
     public Sprite[] Medved_Hand_gasi;
     public Sprite[] Medved_noHand_gasi;
-    public static bool Kolba_enable = new bool();
+    public static bool Kolba_enable;
     public int Kolba; 
-    public static bool Kolba_folls = new bool();
-    public static bool Mask_enable = new bool();
+    public static bool Kolba_folls;
+    public static bool Mask_enable;
     public int Mask; 
-    public static bool Coffe_enable = new bool();
+    public static bool Coffe_enable;
     public int Coffe;
-    public static bool Balloon_enable = new bool();
+    public static bool Balloon_enable;
     public int Balloon;
-    public static bool Stone_enable = new bool();
+    public static bool Stone_enable;
     public int Stone;
     public GameObject Stone_edic;
     public int random_stone_kategory;
     public int random_stone_element;
     public int stone_def_kategory;
     public int stone_def_element;
-    public static bool Probirka_enable = new bool();
+    public static bool Probirka_enable;
     public int Probirka;
-    public static bool Phone_enable = new bool();
+    public static bool Phone_enable;
     public int Phone;
-    public static bool Clock_enable = new bool();
+    public static bool Clock_enable;
     public int Clock;
 
     /// <summary>
