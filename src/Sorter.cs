@@ -523,7 +523,7 @@ public class Sorter : MonoBehaviour
                 Halat_enable = true;
                 // Story step: the halat variant is forced on this fixed element by setting its
                 // no-hand sprite directly instead of rolling for it.
-                Metalli[4].GetComponent<Image>().sprite = Medved_noHand_metall[4];
+                Metalli[random_element].GetComponent<Image>().sprite = Medved_noHand_metall[random_element];
                 Metalli[random_element].SetActive(true);
             }
             else if (PanelText.Story == true && PanelText.dial == 50)
@@ -531,7 +531,7 @@ public class Sorter : MonoBehaviour
                 random_kategory = 1;
                 random_element = 4;
                 Halat_enable = true;
-                Nemetalli[4].GetComponent<Image>().sprite = Medved_noHand_nemetall[4];
+                Nemetalli[random_element].GetComponent<Image>().sprite = Medved_noHand_nemetall[random_element];
                 Nemetalli[random_element].SetActive(true);
             }
             else
