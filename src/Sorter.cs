@@ -2629,22 +2629,22 @@ public class Sorter : MonoBehaviour
     /// <summary>
     /// After 3 s this shows Gasi[1] with the first metal sprite and advances the "educ" animation.
     /// </summary>
-    IEnumerator v()
+    IEnumerator Stone_edic_IE()
     {
         yield return new WaitForSeconds(3);
         Gasi[1].GetComponent<Image>().sprite = Medved_Hand_metall[0];
         Stone_edic.GetComponent<Animator>().SetInteger("educ", 1);
-        StopCoroutine(v());
+        StopCoroutine(Stone_edic_IE());
     }
     
     /// <summary>
     /// After 3 s this restores Gasi[1]'s own gas sprite and advances the "educ" animation.
     /// </summary>
-    IEnumerator w()
+    IEnumerator Stone_edic_def_IE()
     {
         yield return new WaitForSeconds(3);
         Gasi[1].GetComponent<Image>().sprite = Medved_Hand_gasi[1];
         Stone_edic.GetComponent<Animator>().SetInteger("educ", 1);
-        StopCoroutine(w());
+        StopCoroutine(Stone_edic_def_IE());
     }
 }
